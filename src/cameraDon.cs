@@ -1,0 +1,21 @@
+using UnityEngine;
+
+public class cameraDon : MonoBehaviour {
+
+	public float timerCam = 0f;
+	// Use this for initialization
+	void Start () {
+	
+				
+	}
+	
+	// Update is called once per frame
+	void Update () {
+
+	  timerCam += Time.deltaTime * 1;
+		if (timerCam >= 5) 
+		{
+			Application.LoadLevel ("scene2");
+		}
+	}
+}
