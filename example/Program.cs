@@ -1,0 +1,32 @@
+// The start: does the engine's part, building each level's objects and running their frames.
+using System;
+using UnityEngine;
+
+Input.keys.Add (KeyCode.D);
+Transform cameraNew = new () { camera = new () { orthographicSize = 5, fieldOfView = 30 } };
+move player = new () { transform = new (), rigidbody = new (), cameraNew = cameraNew };
+Run (player);
+Run (new cameraDon ());
+movelevel3 player3 = new () { transform = new (), rigidbody = new () };
+Run (new movelevel2 { cameraNew = cameraNew }, player3);
+Console.WriteLine ($"scene2: field of view {cameraNew.camera.fieldOfView}, level-3 speed {player3.rigidbody.velocity.x}");
+
+// Sends Start, then each frame Update, and moves the bodies over a flat ground at y = 0.
+static void Run (params MonoBehaviour[] scripts) {
+	Application.levelToLoad = null;
+	foreach (MonoBehaviour script in scripts)
+		script.SendMessage ("Start");
+	int frame = 0;
+	for (; Application.levelToLoad == null && (scripts.Length == 1 || frame < 200); frame++)
+		foreach (MonoBehaviour script in scripts) {
+			script.SendMessage ("Update");
+			if (script.rigidbody != null) {
+				ref Vector3 position = ref script.transform.position, velocity = ref script.rigidbody.velocity;
+				position.x += velocity.x * Time.deltaTime;
+				position.y = Math.Max (0, position.y + velocity.y * Time.deltaTime);
+				velocity.y = position.y > 0 ? velocity.y : Math.Max (0, velocity.y);
+			}
+		}
+	if (Application.levelToLoad != null)
+		Console.WriteLine ($"{scripts[0].GetType ().Name} loaded {Application.levelToLoad} at frame {frame}");
+}
