@@ -5,19 +5,19 @@ using UnityEngine;
 Input.keys.Add (KeyCode.D);
 Transform cameraNew = new () { camera = new () { orthographicSize = 5, fieldOfView = 30 } };
 move player = new () { transform = new (), rigidbody = new (), cameraNew = cameraNew };
-Run (player);
-Run (new cameraDon ());
+Run (2000, player);
+Run (2000, new cameraDon ());
 movelevel3 player3 = new () { transform = new (), rigidbody = new () };
-Run (new movelevel2 { cameraNew = cameraNew }, player3);
+Run (200, new movelevel2 { cameraNew = cameraNew }, player3);
 Console.WriteLine ($"scene2: field of view {cameraNew.camera.fieldOfView}, level-3 speed {player3.rigidbody.velocity.x}");
 
 // Sends Start, then each frame Update, and moves the bodies over a flat ground at y = 0.
-static void Run (params MonoBehaviour[] scripts) {
+static void Run (int frames, params MonoBehaviour[] scripts) {
 	Application.levelToLoad = null;
 	foreach (MonoBehaviour script in scripts)
 		script.SendMessage ("Start");
 	int frame = 0;
-	for (; Application.levelToLoad == null && (scripts.Length == 1 || frame < 200); frame++)
+	for (; Application.levelToLoad == null && frame < frames; frame++)
 		foreach (MonoBehaviour script in scripts) {
 			script.SendMessage ("Update");
 			if (script.rigidbody != null) {
