@@ -1,4 +1,4 @@
-// The start: does the engine's part, building each level's objects and running their frames.
+// The start: does the engine's part.
 using System;
 using UnityEngine;
 
@@ -11,7 +11,7 @@ movelevel3 player3 = new () { transform = new (), rigidbody = new () };
 Run (200, new movelevel2 { cameraNew = cameraNew }, player3);
 Console.WriteLine ($"scene2: field of view {cameraNew.camera.fieldOfView}, level-3 speed {player3.rigidbody.velocity.x}");
 
-// Sends Start, then each frame Update, and moves the bodies over a flat ground at y = 0.
+// Sends Start, then Update each frame, keeping bodies above y = 0.
 static void Run (int frames, params MonoBehaviour[] scripts) {
 	Application.levelToLoad = null;
 	foreach (MonoBehaviour script in scripts)

@@ -4,6 +4,7 @@ public class move : MonoBehaviour {
 	public bool gameOver = false;
 	public float gravForce = 0f;
 	public bool noJump = false;
+	int contacts = 0;
 	public bool movementOk = true;
 	public bool sonAnim = false;
 	public Transform cameraNew;
@@ -52,7 +53,7 @@ public class move : MonoBehaviour {
 				gravForce = 1;
 			}
 			Vector3 gravUp = rigidbody.velocity;
-			gravUp.y = rigidbody.velocity.y - gravForce;
+			gravUp.y = rigidbody.velocity.y - gravForce * Time.deltaTime * 50;
 			rigidbody.velocity = gravUp;
 			if (rigidbody.velocity.y > 70.0f) {
 				
@@ -89,10 +90,11 @@ public class move : MonoBehaviour {
 			gameOver = true;
 		}
 		noJump = false;
+		contacts++;
 		
 	}
 	
 	void OnCollisionExit() {
-		noJump = true;
+		if (--contacts == 0) noJump = true;
 	}
 }

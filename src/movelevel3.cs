@@ -48,7 +48,7 @@ public class movelevel3 : MonoBehaviour {
 			gravForce = 1;
 		}
 		Vector3 gravUp = rigidbody.velocity;
-		gravUp.y = rigidbody.velocity.y - gravForce;
+		gravUp.y = rigidbody.velocity.y - gravForce * Time.deltaTime * 50;
 		rigidbody.velocity = gravUp;
 		if (rigidbody.velocity.y > 70.0f) {
 			

@@ -1,4 +1,4 @@
-// A stand-in for the Unity engine: only the members the scripts call, and what the engine's side sets to drive them.
+// A stand-in for the Unity engine: only the members the scripts call.
 using System.Collections.Generic;
 using System.Reflection;
 
@@ -10,7 +10,6 @@ namespace UnityEngine {
 		public Rigidbody rigidbody;
 		public Camera camera;
 
-		// Calls the script's method of that name, as the engine does.
 		public void SendMessage (string methodName, object value = null) {
 			MethodInfo method = GetType ().GetMethod (methodName, BindingFlags.Instance | BindingFlags.NonPublic);
 			method.Invoke (this, method.GetParameters ().Length == 0 ? null : new [] { value });
@@ -27,7 +26,6 @@ namespace UnityEngine {
 	public class Rigidbody : Component {
 		public Vector3 velocity;
 
-		// Mass 1, over one frame.
 		public void AddForce (float x, float y, float z) {
 			velocity.x += x * Time.deltaTime;
 			velocity.y += y * Time.deltaTime;

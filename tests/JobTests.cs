@@ -2,10 +2,11 @@ using System;
 using UnityEngine;
 using Xunit;
 
-// One class: the tests share static state.
+// One class: shared static state.
 public class JobTests {
 	public JobTests () {
 		Input.buttonDown = Application.levelToLoad = null;
+		Time.deltaTime = 0.02f;
 	}
 
 	static T Build<T> (T script) where T : MonoBehaviour {
@@ -20,16 +21,17 @@ public class JobTests {
 		MonoBehaviour player = Build ((MonoBehaviour) Activator.CreateInstance (type));
 		Rigidbody body = player.rigidbody;
 		Input.keys = new () { KeyCode.D };
-		for (int i = 0; i < 31; i++)
+		Time.deltaTime = 0.01f;
+		for (int i = 0; i < 62; i++)
 			player.SendMessage ("Update");
 		Assert.Equal (7f, body.velocity.x);
-		// gravity 0.1 + 0.2 .. + 1, then 1 a frame
-		Assert.Equal (-26.5f, body.velocity.y, 3);
+		// 0.025 + 0.05 .. + 0.5, then 0.5 a frame
+		Assert.Equal (-26.25f, body.velocity.y, 3);
 		Input.keys = new () { KeyCode.A };
 		Input.buttonDown = "Jump";
 		player.SendMessage ("Update");
-		Assert.Equal (6.66f, body.velocity.x, 4);
-		Assert.Equal (14.9f, body.velocity.y, 4);
+		Assert.Equal (6.83f, body.velocity.x, 4);
+		Assert.Equal (14.975f, body.velocity.y, 4);
 		Input.buttonDown = null;
 		body.velocity = new Vector3 { x = -20, y = 100 };
 		player.SendMessage ("Update");
@@ -41,10 +43,14 @@ public class JobTests {
 	public void CollisionsGateJumpAndNopeLoadsScene1 () {
 		move player = Build (new move ());
 		Input.buttonDown = "Jump";
+		Collision platform = new () { gameObject = new () };
+		player.SendMessage ("OnCollisionEnter", platform);
 		player.SendMessage ("OnCollisionExit");
 		player.SendMessage ("Update");
 		Assert.True (player.rigidbody.velocity.y < 0);
-		player.SendMessage ("OnCollisionEnter", new Collision { gameObject = new () });
+		player.SendMessage ("OnCollisionEnter", platform);
+		player.SendMessage ("OnCollisionEnter", platform);
+		player.SendMessage ("OnCollisionExit");
 		player.SendMessage ("Update");
 		Assert.Equal (14.9f, player.rigidbody.velocity.y, 4);
 		Assert.Null (Application.levelToLoad);
