@@ -1,4 +1,4 @@
-// A stand-in for the Unity engine: only the members the scripts call.
+// A stand-in for the Unity engine, holding only what the scripts need.
 using System.Collections.Generic;
 using System.Reflection;
 
