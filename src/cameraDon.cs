@@ -12,7 +12,7 @@ public class cameraDon : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 
-	  timerCam += Time.deltaTime * 1;
+	  timerCam += Time.deltaTime;
 		if (timerCam >= 5) 
 		{
 			Application.LoadLevel ("scene2");
